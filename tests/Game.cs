@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+// A game started through the player, as a user starts it, with its save folder of its own.
+public sealed class Game : IDisposable
+{
+    public readonly List<string> Lines = new List<string>();
+    readonly string folder = Path.Combine(Path.GetTempPath(), "burger-mania-" + Guid.NewGuid());
+
+    public Game(string save = null)
+    {
+        Directory.CreateDirectory(folder);
+        Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", folder);
+        if (save != null) File.WriteAllText(SavePath, save);
+        GameMain.day = 1;
+        GameMain.score = 0;
+        GameMain.sound = 0;
+        var ads = admob.Admob.Instance();
+        ads.bannerShown = false;
+        ads.interstitialLoaded = false;
+        Engine.Output = Lines.Add;
+        Player.Begin();
+    }
+
+    public static string Save(int score, int days, params int[] shop)
+    {
+        var flags = new int[8];
+        shop.CopyTo(flags, 0);
+        return "{\"score\":" + score + ",\"days\":" + days + ",\"shopNum\":[" + string.Join(",", flags) + "]}";
+    }
+
+    public string SavePath { get { return Path.Combine(folder, "BurgerSave.dat"); } }
+
+    public void Run(params string[] commands)
+    {
+        foreach (var command in commands) Player.Run(command);
+    }
+
+    public bool Active(string path) { return GameObject.Find(path) != null; }
+
+    public T Get<T>(string path) { return GameObject.Find(path).GetComponent<T>(); }
+
+    public string Text(string path) { return Get<UnityEngine.UI.Text>(path).text; }
+
+    public void Dispose()
+    {
+        Engine.Output = Console.WriteLine;
+        Directory.Delete(folder, true);
+    }
+}
