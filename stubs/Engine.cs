@@ -147,6 +147,7 @@ namespace UnityEngine
             frames++;
             Time.deltaTime = Step;
             Time.time = frames * Step;
+            foreach (var script in Live()) if (!script.started) { script.started = true; Call(script, "Start"); }
             if (pressPending)
             {
                 pressPending = false;
@@ -165,7 +166,6 @@ namespace UnityEngine
                 }
                 pressed = null;
             }
-            foreach (var script in Live()) if (!script.started) { script.started = true; Call(script, "Start"); }
             foreach (var script in Live()) if (script.started && script.gameObject.activeInHierarchy) Call(script, "Update");
             var due = invokes.Where(p => p.due <= Time.time).OrderBy(p => p.due).ThenBy(p => p.order).ToList();
             invokes.RemoveAll(p => p.due <= Time.time);

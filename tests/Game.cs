@@ -44,6 +44,37 @@ public sealed class Game : IDisposable
 
     public string Text(string path) { return Get<UnityEngine.UI.Text>(path).text; }
 
+    public GameManager Manager { get { return Get<GameManager>("World"); } }
+
+    public BurgerTypes Orders { get { return Get<BurgerTypes>("World"); } }
+
+    // The sprite names of the items that the active HUD (Hud1 to Hud4) asks for.
+    public List<string> HudItems(params string[] huds)
+    {
+        var items = new List<string>();
+        foreach (var hud in huds)
+            if (Active(hud))
+                for (int i = 1; Active(hud + "/item" + i); i++) items.Add(Get<SpriteRenderer>(hud + "/item" + i).sprite.name);
+        return items;
+    }
+
+    // The shelf item that puts a sprite on the plate.
+    public static string Shelf(string sprite)
+    {
+        return "shelf/" + (sprite == "slice3" ? "cheese1" : sprite == "slice4" ? "cheese2" : sprite);
+    }
+
+    // With an order taken: opens the kitchen, builds and cooks the burger that the HUD shows,
+    // adds the drink or sauce, and goes back with the tray.
+    public void CookOrder()
+    {
+        Run("click kitchendoor", "wait 6");
+        foreach (var item in HudItems("Hud1", "Hud2")) Run("drag " + Shelf(item) + " plate");
+        Run("click makebtn", "wait 2.5");
+        foreach (var item in HudItems("Hud3", "Hud4")) Run("drag " + Shelf(item) + " plate");
+        Run("click gobtn");
+    }
+
     public void Dispose()
     {
         Engine.Output = Console.WriteLine;
