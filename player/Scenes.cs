@@ -220,7 +220,9 @@ public static class Scenes
             var button = box.AddComponent<Button>();
             button.onPress = () => shop.ondown(i);
             button.onClick = () => shop.onclicks(i);
-            Obj("item", box).AddComponent<Image>();
+            var item = Obj("item", box);
+            item.AddComponent<Image>();
+            item.transform.localScale = i > 3 ? new Vector3(0.2f, 0.2f, 1) : new Vector3(0.4f, 0.4f, 1);
             Obj("mark", box).AddComponent<Image>();
             Label("price", box);
             return image;

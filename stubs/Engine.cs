@@ -166,7 +166,12 @@ namespace UnityEngine
                 }
                 pressed = null;
             }
-            foreach (var script in Live()) if (script.started && script.gameObject.activeInHierarchy) Call(script, "Update");
+            foreach (var script in Live())
+            {
+                if (!script.gameObject.activeInHierarchy) continue;
+                if (!script.started) { script.started = true; Call(script, "Start"); }
+                Call(script, "Update");
+            }
             var due = invokes.Where(p => p.due <= Time.time).OrderBy(p => p.due).ThenBy(p => p.order).ToList();
             invokes.RemoveAll(p => p.due <= Time.time);
             foreach (var p in due) if (!p.script.gameObject.destroyed) Call(p.script, p.method);

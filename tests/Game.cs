@@ -75,6 +75,14 @@ public sealed class Game : IDisposable
         Run("click gobtn");
     }
 
+    // Takes the customer's order, cooks it, serves it and collects the money.
+    public void Serve(string customer, string money)
+    {
+        Run("click " + customer, "wait 4");
+        CookOrder();
+        Run("click " + customer, "wait 8", "click " + money);
+    }
+
     public void Dispose()
     {
         Engine.Output = Console.WriteLine;
