@@ -36,10 +36,10 @@ public static class Player
             case "":
                 break;
             case "click":
-                if (Press(arg)) { Engine.Release(); Engine.Frame(); }
+                if (Press(arg) != null) { Engine.Release(); Engine.Frame(); }
                 break;
             case "press":
-                if (Press(arg)) Engine.Frame();
+                if (Press(arg) != null) Engine.Frame();
                 break;
             case "release":
                 Engine.Release();
@@ -73,13 +73,12 @@ public static class Player
         return go;
     }
 
-    static bool Press(string path)
+    static GameObject Press(string path)
     {
         var go = Find(path);
-        if (go == null) return false;
-        if (Engine.Press(go)) return true;
+        if (go == null || Engine.Press(go)) return go;
         Engine.Log(path + " takes no click");
-        return false;
+        return null;
     }
 
     // Presses on the first object, moves the mouse onto the second over a few frames, and releases.
@@ -87,9 +86,9 @@ public static class Player
     {
         var paths = arg.Split(new[] { ' ' }, 2);
         var target = Find(paths.Length > 1 ? paths[1].Trim() : "");
-        if (target == null || !Press(paths[0])) return;
-        var from = GameObject.Find(paths[0]).transform.position;
-        var to = target.transform.position;
+        var pressed = target == null ? null : Press(paths[0]);
+        if (pressed == null) return;
+        Vector3 from = pressed.transform.position, to = target.transform.position;
         Engine.Frame();
         for (int i = 1; i <= DragFrames; i++)
         {

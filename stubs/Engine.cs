@@ -147,7 +147,7 @@ namespace UnityEngine
             frames++;
             Time.deltaTime = Step;
             Time.time = frames * Step;
-            foreach (var script in Live()) if (!script.started) { script.started = true; Call(script, "Start"); }
+            foreach (var script in Live()) StartOnce(script);
             if (pressPending)
             {
                 pressPending = false;
@@ -169,7 +169,7 @@ namespace UnityEngine
             foreach (var script in Live())
             {
                 if (!script.gameObject.activeInHierarchy) continue;
-                if (!script.started) { script.started = true; Call(script, "Start"); }
+                StartOnce(script);
                 Call(script, "Update");
             }
             var due = invokes.Where(p => p.due <= Time.time).OrderBy(p => p.due).ThenBy(p => p.order).ToList();
@@ -185,6 +185,14 @@ namespace UnityEngine
                 sceneToLoad = null;
                 Load(name);
             }
+        }
+
+        // Start runs once, before the script's first Update.
+        static void StartOnce(MonoBehaviour script)
+        {
+            if (script.started) return;
+            script.started = true;
+            Call(script, "Start");
         }
 
         static List<MonoBehaviour> Live()
