@@ -114,7 +114,7 @@ namespace UnityEngine
             }
         }
 
-        public static bool Clickable(GameObject go)
+        static bool Clickable(GameObject go)
         {
             return go.activeInHierarchy && (go.GetComponent<UI.Button>() != null || go.components.OfType<Collider2D>().Any(c => c.enabled));
         }
