@@ -114,7 +114,7 @@ public static class Player
     }
 
     // What a person would see of the object.
-    public static string Describe(GameObject go, bool withPosition)
+    static string Describe(GameObject go, bool withPosition)
     {
         var seen = new List<string> { go.name };
         var text = go.GetComponent<Text>();

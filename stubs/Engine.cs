@@ -42,7 +42,6 @@ namespace UnityEngine
         public static void Start(string sceneName)
         {
             frames = 0;
-            Time.time = 0;
             Exceptions = 0;
             QuitRequested = false;
             keysDown.Clear();

@@ -66,18 +66,8 @@ namespace UnityEngine
 
         static void Remap(MonoBehaviour script, Dictionary<Object, Object> copies)
         {
-            for (var t = script.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (f.GetValue(script) is Object o && copies.TryGetValue(o, out var copy)) f.SetValue(script, copy);
-                    else if (f.GetValue(script) is Object[] array && array.Any(e => e != null && copies.ContainsKey(e)))
-                    {
-                        var mapped = (Object[])array.Clone();
-                        for (int i = 0; i < mapped.Length; i++)
-                            if (mapped[i] != null && copies.TryGetValue(mapped[i], out var e)) mapped[i] = e;
-                        f.SetValue(script, mapped);
-                    }
-                }
+            foreach (var f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (f.GetValue(script) is Object o && copies.TryGetValue(o, out var copy)) f.SetValue(script, copy);
         }
     }
 
