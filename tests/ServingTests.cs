@@ -73,6 +73,17 @@ public class ServingTests
     }
 
     [Fact]
+    public void AStraightWalkUpShowsOneWalk()
+    {
+        using (var game = Day(2))
+        {
+            GameObject.Find("aisle").transform.position = new Vector2(7, -2.5f);
+            game.Run("wait 8", "click " + First, "wait 0.6");
+            Assert.Equal(new[] { "rightwalk" }, game.Get<Animator>("hero").TrueBools);
+        }
+    }
+
+    [Fact]
     public void TheKitchenShowsTheFirstOrderOrAsksForOne()
     {
         using (var game = Day(2))

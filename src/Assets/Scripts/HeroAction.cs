@@ -592,7 +592,7 @@ public class HeroAction : MonoBehaviour
 
         }
 
-        if (custPos.x >= dirPos.x && custPos.y <= dirPos.y)
+        else if (custPos.x >= dirPos.x && custPos.y <= dirPos.y)
         {
             if (withtray)
             {
