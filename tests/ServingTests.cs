@@ -126,6 +126,18 @@ public class ServingTests
     }
 
     [Fact]
+    public void AShelfItemTakesNoDragWhileTheShopIsOpen()
+    {
+        using (var game = Day(2))
+        {
+            TakeFirstOrder(game);
+            game.Run("click kitchendoor", "wait 0.5", "click shopbtn", "wait 6", "click shelf/bun1");
+            Assert.True(game.Active("ShopPage") && game.Active("plate"));
+            Assert.Equal(0, Engine.Exceptions);
+        }
+    }
+
+    [Fact]
     public void TheHudTicksTheRightItemAndUnticksAWrongOrRemovedOne()
     {
         using (var game = Day(2))

@@ -96,7 +96,7 @@ public class ItemClick : MonoBehaviour
 
 	void OnMouseUp()
 	{
-		if (kitchenmanager.colliders == false && GameScript.KitchenRoom.activeSelf == true && GameScript.ShopPage.activeSelf == false && GameScript.AllProcessCook == false && kitchenmanager.FinishCook == false && kitchenmanager.MakeBtn == false && kitchenmanager.started == true) {
+		if (GameScript.KitchenRoom.activeSelf == true && GameScript.ShopPage.activeSelf == false && kitchenmanager.colliders == false && GameScript.AllProcessCook == false && kitchenmanager.FinishCook == false && kitchenmanager.MakeBtn == false && kitchenmanager.started == true) {
 
 			kitchenmanager.ob.transform.localScale = new Vector2 (1, 1);
 			kitchenmanager.dragging = false;
