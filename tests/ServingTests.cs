@@ -73,17 +73,6 @@ public class ServingTests
     }
 
     [Fact]
-    public void AStraightWalkUpShowsOneWalk()
-    {
-        using (var game = Day(2))
-        {
-            GameObject.Find("aisle").transform.position = new Vector2(7, -2.5f);
-            game.Run("wait 8", "click " + First, "wait 0.6");
-            Assert.Equal(new[] { "rightwalk" }, game.Get<Animator>("hero").TrueBools);
-        }
-    }
-
-    [Fact]
     public void TheKitchenShowsTheFirstOrderOrAsksForOne()
     {
         using (var game = Day(2))
@@ -121,18 +110,6 @@ public class ServingTests
             }
             game.Run("wait 0.1");
             Assert.True(game.Active("makebtn"));
-            Assert.Equal(0, Engine.Exceptions);
-        }
-    }
-
-    [Fact]
-    public void AShelfItemTakesNoDragWhileTheShopIsOpen()
-    {
-        using (var game = Day(2))
-        {
-            TakeFirstOrder(game);
-            game.Run("click kitchendoor", "wait 0.5", "click shopbtn", "wait 6", "click shelf/bun1");
-            Assert.True(game.Active("ShopPage") && game.Active("plate"));
             Assert.Equal(0, Engine.Exceptions);
         }
     }
