@@ -51,7 +51,7 @@ public class CustomerCall : MonoBehaviour {
 
 		arrayCust.Sort();
 
-		GameObject custMoove = Instantiate (Character[arrayCust[0]]) as GameObject;
+		GameObject custMoove = Instantiate (Character[arrayCust[0]]);
 
 		arrayCust.RemoveAt(0);
 

@@ -90,7 +90,7 @@ public class CustomerMovement : MonoBehaviour {
 			AudioSource.PlayClipAtPoint (GameScript.CustEntSnd, new Vector3 (0, 0, -10));
 		}
 
-		PopUps = Instantiate (Popp) as GameObject;
+		PopUps = Instantiate (Popp);
 		PopUps.transform.parent = gameObject.transform;
 		if (ClickInt == 2) {
 			PopUps.transform.position = new Vector2 (transform.position.x - 1, transform.position.y + 4f);
