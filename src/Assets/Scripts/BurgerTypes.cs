@@ -34,16 +34,12 @@ public class BurgerTypes : MonoBehaviour {
 		GameScript = GameObject.Find("World").GetComponent<GameManager>();
 		int burger = UnityEngine.Random.Range (0,GameScript.Burgercnt.Count);
 		burgerCount = GameScript.Burgercnt[burger];
-		int cheeseCnt = UnityEngine.Random.Range (1, 3);
-		cheeseCount = cheeseCnt;
-		int meat = UnityEngine.Random.Range (1, 5);
-		meatCount = meat;
+		cheeseCount = UnityEngine.Random.Range (1, 3);
+		meatCount = UnityEngine.Random.Range (1, 5);
 		if(GameMain.day > 7){
-			int wd = UnityEngine.Random.Range (1, 4);
-			WithDrink = wd;
+			WithDrink = UnityEngine.Random.Range (1, 4);
 		}else{
-			int wd = UnityEngine.Random.Range (1, 3);
-			WithDrink = wd;
+			WithDrink = UnityEngine.Random.Range (1, 3);
 		}
 		if(GameMain.shopflag[5] == 0 && GameMain.shopflag[7] == 0){
 			DrinkNum = 1;
@@ -93,11 +89,9 @@ public class BurgerTypes : MonoBehaviour {
 			}
 		}
 		if (GameMain.day == 1) {
-			int position = UnityEngine.Random.Range (1, 2);
-			itemPosition = position;
+			itemPosition = UnityEngine.Random.Range (1, 2);
 		} else {
-			int position = UnityEngine.Random.Range (1, 6);
-			itemPosition = position;
+			itemPosition = UnityEngine.Random.Range (1, 6);
 		}
 
 		Position.Add (itemPosition);

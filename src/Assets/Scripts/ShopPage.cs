@@ -12,8 +12,7 @@ public class ShopPage : MonoBehaviour
         GameScript = GameObject.Find("World").GetComponent<GameManager>();
         for(int i=0;i<8;i++)
         {
-            GameObject CashCounttext = boxImage[i].transform.GetChild(2).gameObject;
-            CashCounttext.GetComponent<Text>().text = "" + GameScript.shopScore[i];
+            boxImage[i].transform.GetChild(2).GetComponent<Text>().text = "" + GameScript.shopScore[i];
         }
         checkingforalpha();
     }
