@@ -5,7 +5,7 @@ public class ButtonClick : MonoBehaviour {
 	private KitchenManager kitchenmanager;
 	private GameManager GameScript ;
 	private kitchenPress kitchenDoor;
-	private HeroAction heros;
+	private HeroAction hero;
 	void OnMouseDown(){
 		GameScript = GameObject.Find("World").GetComponent<GameManager>();
 		if (gameObject.name == "gobtn" && gameObject.activeSelf && GameScript.KitchenRoom.activeSelf) {
@@ -18,7 +18,7 @@ public class ButtonClick : MonoBehaviour {
 			GameScript.GoalBox.SetActive(true);
 			GameScript.dayBox.SetActive (true);
 			kitchenDoor = GameObject.Find ("kitchendoor").GetComponent<kitchenPress> ();
-			heros = GameObject.Find ("hero").GetComponent<HeroAction> ();
+			hero = GameObject.Find ("hero").GetComponent<HeroAction> ();
 			kitchenDoor.DooClosed ();
 			GameScript.GetTheOrder.SetActive (false);
 			if (kitchenmanager.ob != null)
@@ -26,9 +26,9 @@ public class ButtonClick : MonoBehaviour {
 				Object.Destroy (kitchenmanager.ob);
 			}
 			if (!GameScript.AllProcessCook) {
-				heros.flagOff ();
+				hero.flagOff ();
 			} else {
-				heros.flagOffWithTray ();
+				hero.flagOffWithTray ();
 				if (GameMain.day == 1) {
 					GameScript.firstlevelcount = 20;
 					GameScript.Arrows.SetActive (true);

@@ -27,8 +27,8 @@ public class CheckingCollider : MonoBehaviour
             
             if (col.gameObject.name == "plate")
             {
-                string dynamicVar = this.gameObject.GetComponent<SpriteRenderer>().sprite.name; 
-                switch (dynamicVar)
+                string spriteName = this.gameObject.GetComponent<SpriteRenderer>().sprite.name; 
+                switch (spriteName)
                 {
                     
                     case "bun1":

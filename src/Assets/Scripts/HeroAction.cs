@@ -556,11 +556,11 @@ public class HeroAction : MonoBehaviour
 
 
     }
-    void MoveActions(Vector3 custPos, Vector3 dirPos)
+    void MoveActions(Vector3 heroPos, Vector3 dirPos)
     {
         boolToFalse();
        
-        if (custPos.x <= dirPos.x && custPos.y <= dirPos.y)
+        if (heroPos.x <= dirPos.x && heroPos.y <= dirPos.y)
         {
             if (withtray)
             {
@@ -576,7 +576,7 @@ public class HeroAction : MonoBehaviour
         }
 
 
-        else if (custPos.x <= dirPos.x && custPos.y >= dirPos.y)
+        else if (heroPos.x <= dirPos.x && heroPos.y >= dirPos.y)
         {
             if (withtray)
             {
@@ -592,7 +592,7 @@ public class HeroAction : MonoBehaviour
 
         }
 
-        else if (custPos.x >= dirPos.x && custPos.y <= dirPos.y)
+        else if (heroPos.x >= dirPos.x && heroPos.y <= dirPos.y)
         {
             if (withtray)
             {
@@ -608,7 +608,7 @@ public class HeroAction : MonoBehaviour
 
         }
 
-        else if (custPos.x >= dirPos.x && custPos.y >= dirPos.y)
+        else if (heroPos.x >= dirPos.x && heroPos.y >= dirPos.y)
         {
             if (withtray)
             {

@@ -360,17 +360,17 @@ public class KitchenManager : MonoBehaviour {
                     }
 
                     //---------------------------------------------------------------------------- 
-                    int abc = 0;
+                    int intraycount = 0;
                     for (int i = 0; i < 8; i++)
                     {
                         if (GameScript.IntrayArr[i].activeSelf)
                         {
-                            abc++;
+                            intraycount++;
                         }
                     }
                     //---------------------------------------------------------------------------- 
 
-                    if (count == 6 && abc == 6)
+                    if (count == 6 && intraycount == 6)
                     {
                         MakeBtn = true;
                         Make_btn.SetActive(true);
@@ -388,16 +388,16 @@ public class KitchenManager : MonoBehaviour {
                         }
                     }
                     //---------------------------------------------------------------------------- 
-                    int abc = 0;
+                    int intraycount = 0;
                     for (int i = 0; i < 8; i++)
                     {
                         if (GameScript.IntrayArr[i].activeSelf)
                         {
-                            abc++;
+                            intraycount++;
                         }
                     }
                     //---------------------------------------------------------------------------- 
-                    if (count == 5 && abc == 5)
+                    if (count == 5 && intraycount == 5)
                     {
                         MakeBtn = true;
                         Make_btn.SetActive(true);
@@ -420,16 +420,16 @@ public class KitchenManager : MonoBehaviour {
                             drinkfriescount++;
                         }
                     }
-                    int abc = 0;
+                    int intraycount = 0;
                     for (int i = 0; i < 8; i++)
                     {
                         if (GameScript.IntrayArr[i].activeSelf)
                         {
-                            abc++;
+                            intraycount++;
                         }
                     }
 
-                    if (drinkfriescount == 2 && abc == 2)
+                    if (drinkfriescount == 2 && intraycount == 2)
                     {
                         Cook.GetComponent<Animator>().SetBool("idle", false);
                         Cook.GetComponent<Animator>().SetBool("withplate", true);
@@ -452,24 +452,24 @@ public class KitchenManager : MonoBehaviour {
                     {
                         drinkfriescount++;
                     }
-                    int abc = 0;
+                    int intraycount = 0;
                     for (int i = 5; i < 7; i++)
                     {
                         if (GameScript.IntrayArr[i].activeSelf)
                         {
-                            abc++;
+                            intraycount++;
                         }
                     }
-                    int abc1 = 0;
+                    int intraymatch = 0;
                     for (int i = 5; i < 7; i++)
                     {
-                        if (abc == 1 && GameScript.IntrayArr[i].GetComponent<SpriteRenderer>().sprite == Hud4.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite)
+                        if (intraycount == 1 && GameScript.IntrayArr[i].GetComponent<SpriteRenderer>().sprite == Hud4.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite)
                         {
-                            abc1 = 1;
+                            intraymatch = 1;
                         }
                     }
 
-                    if (drinkfriescount == 1 && abc1 == 1)
+                    if (drinkfriescount == 1 && intraymatch == 1)
                     {
                         for (int i = 0; i < CenterObj.Length; i++)
                         {
