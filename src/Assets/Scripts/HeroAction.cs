@@ -20,8 +20,8 @@ public class HeroAction : MonoBehaviour
 
     public bool withtray;
 
-    Sprite ob1;
-    Sprite ob2;
+    Sprite sauceSprite;
+    Sprite drinkSprite;
 
     GameObject MainTrayOb;
 
@@ -241,8 +241,8 @@ public class HeroAction : MonoBehaviour
                            anim.SetBool("idlewithtray", true);
 
                             MainTrayOb.transform.localPosition = new Vector2(0.4f, 1.2f);
-                            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = ob1;
-                            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = ob2;
+                            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = sauceSprite;
+                            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = drinkSprite;
                         }
                         else {
                             anim.SetBool("idle", true);
@@ -259,8 +259,8 @@ public class HeroAction : MonoBehaviour
                             anim.SetBool("idlebackwithtray", true);
 
                             MainTrayOb.transform.localPosition = new Vector2(0.4f, 1.2f);
-                            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = ob1;
-                            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = ob2;
+                            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = sauceSprite;
+                            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = drinkSprite;
                         }
                         else
                         {
@@ -277,8 +277,8 @@ public class HeroAction : MonoBehaviour
                            anim.SetBool("idlewithtray", true);
 
                             MainTrayOb.transform.localPosition = new Vector2(0.4f, 1.2f);
-                            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = ob1;
-                            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = ob2;
+                            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = sauceSprite;
+                            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = drinkSprite;
                         }
                         else {
                             anim.SetBool("idle", true);
@@ -505,8 +505,8 @@ public class HeroAction : MonoBehaviour
                 MainTrayOb.transform.GetChild(i).GetComponent<SpriteRenderer>().sprite = GameScript.MainObGameOb.transform.GetChild(i).GetComponent<SpriteRenderer>().sprite;
 
             }
-            ob1 = MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite;
-            ob2 = MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite;
+            sauceSprite = MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite;
+            drinkSprite = MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite;
 
             MainTrayOb.transform.localScale = new Vector2(0.17f, 0.17f);
             MainTrayOb.transform.localPosition = new Vector2(0.4f, 1.2f);
@@ -650,8 +650,8 @@ public class HeroAction : MonoBehaviour
         {
 
             MainTrayOb.transform.localPosition = new Vector2(-0.04f, 1.2f);
-            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = ob1;
-            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = ob2;
+            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = sauceSprite;
+            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = drinkSprite;
 
         }
 
@@ -659,8 +659,8 @@ public class HeroAction : MonoBehaviour
         {
 
             MainTrayOb.transform.localPosition = new Vector2(0.4f, 1.2f);
-            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = ob1;
-            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = ob2;
+            MainTrayOb.transform.GetChild(9).GetComponent<SpriteRenderer>().sprite = sauceSprite;
+            MainTrayOb.transform.GetChild(10).GetComponent<SpriteRenderer>().sprite = drinkSprite;
         }
 
 
